@@ -1,0 +1,61 @@
+//------------------------------------------------------------------------------
+// Web service proxy of ccsOrderService, in the form that wsdl.exe writes.
+//------------------------------------------------------------------------------
+
+namespace AccessWeb.pcOrderService
+{
+    using System.Data;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+
+    [WebServiceBinding(Name = "ccsOrderServiceSoap", Namespace = "http://tempuri.org/")]
+    public partial class ccsOrderService : SoapHttpClientProtocol
+    {
+        [SoapDocumentMethod("http://tempuri.org/LnoDownFilterMaxId")]
+        public string LnoDownFilterMaxId(string tLoginId, string tFrmName, string[] tFilterArray)
+        {
+            object[] results = this.Invoke("LnoDownFilterMaxId", new object[] { tLoginId, tFrmName, tFilterArray });
+            return ((string)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/DownLoadFilter")]
+        public byte[] DownLoadFilter(string tLoginId, string tFrmName, string[] tFilterArray)
+        {
+            object[] results = this.Invoke("DownLoadFilter", new object[] { tLoginId, tFrmName, tFilterArray });
+            return ((byte[])(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/DownLoadFilter20")]
+        public DataSet DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition)
+        {
+            object[] results = this.Invoke("DownLoadFilter20", new object[] { tLoginId, tFrmName, tSeekCondition });
+            return ((DataSet)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/AddRecno")]
+        public int AddRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
+        {
+            object[] results = this.Invoke("AddRecno", new object[] { tLoginId, tFrmName, tObject, tTableBiao });
+            return ((int)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/EditRecno")]
+        public void EditRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
+        {
+            this.Invoke("EditRecno", new object[] { tLoginId, tFrmName, tObject, tTableBiao });
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/DeleteRecno")]
+        public void DeleteRecno(string tLoginId, string tFrmName, string[] tFilterArray)
+        {
+            this.Invoke("DeleteRecno", new object[] { tLoginId, tFrmName, tFilterArray });
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/EditBill")]
+        public string EditBill(string tLoginId, string tFrmName, string tEditStatus, string[] tFilter)
+        {
+            object[] results = this.Invoke("EditBill", new object[] { tLoginId, tFrmName, tEditStatus, tFilter });
+            return ((string)(results[0]));
+        }
+    }
+}
