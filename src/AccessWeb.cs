@@ -114,6 +114,9 @@ namespace AccessWeb
             //微信上传附件
             ccsPcWeixinService.Url = string.Format("http://{0}:{1}/wapApp/WebInterface/weixin.asmx", tIp, tPort);
             ccsPcWeixinService.Timeout = tTimeOut;
+            //代销
+            ccsPcDxService.Url = string.Format("http://{0}:{1}/ccsPcService/ccsDxService.asmx", tIp, tPort);
+            ccsPcDxService.Timeout = tTimeOut;
         }
 
         public string UserLoginId

@@ -19,6 +19,11 @@ namespace AccessWeb.Tests
             return web;
         }
 
+        public static CCS2012.SeekCondition Seek(params string[] conditions)
+        {
+            return new CCS2012.SeekCondition { Conditions = conditions };
+        }
+
         /// <summary>A table of string columns: Table("a,b", "1,2", "3,4").</summary>
         public static DataTable Table(string columns, params string[] rows)
         {

@@ -157,6 +157,15 @@ namespace StandIn
             return ConvertTableAndList.ConvertListToDataTable(list, "rows");
         }
 
+        /// <summary>One object as a row, with its picture in column pic.</summary>
+        public static DataTable WithPic(object tObject, byte[] tPic)
+        {
+            DataTable row = Rows(tObject);
+            row.Columns.Add("pic", typeof(byte[]));
+            row.Rows[0]["pic"] = (object)tPic ?? DBNull.Value;
+            return row;
+        }
+
         /// <summary>Writes the rows: a row whose key exists updates it, the others are inserted. Returns the recId of the last row.</summary>
         public static int Write(string tTable, DataTable tRows, string tKey = "recId")
         {
@@ -279,7 +288,7 @@ namespace StandIn
             string where = Where(tFilter, values);
             if (!Exists(tTable)) return 0;
             DataTable column = new DataTable();
-            column.Columns.Add(tColumn, tValue.GetType());
+            column.Columns.Add(tColumn, tValue == null ? typeof(string) : tValue.GetType());
             Prepare(tTable, column);
             return Execute("UPDATE " + Q(tTable) + " SET " + Q(tColumn) + " = @p0" + where, values.ToArray());
         }
