@@ -4,14 +4,8 @@ using System.Web.Services;
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsBaseService : WebService
+    public class ccsBaseService : IsexsitBills
     {
-        [WebMethod]
-        public string DownFilterMaxId(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.MaxId(tFrmName, tFilterArray);
-        }
-
         [WebMethod]
         public byte[] BaseDownLoadFilter20(string tLoginId, string tFormName, byte[] tCondition)
         {
@@ -34,25 +28,6 @@ namespace StandIn
         public byte[] DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition)
         {
             return Store.Zipped(Store.Set(tFrmName, tFrmName, Store.Filter(tSeekCondition)));
-        }
-
-        [WebMethod]
-        public int AddRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao, ref byte[] Isexsit)
-        {
-            return Store.WriteBill(tFrmName, tObject, tTableBiao, ref Isexsit);
-        }
-
-        [WebMethod]
-        public bool EditRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao, ref byte[] Isexsit)
-        {
-            Store.WriteBill(tFrmName, tObject, tTableBiao, ref Isexsit);
-            return true;
-        }
-
-        [WebMethod]
-        public bool DeleteRecno(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.Delete(tFrmName, tFilterArray) > 0;
         }
     }
 }

@@ -6,14 +6,8 @@ using ConvertDataTableAndList;
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsLampService : WebService
+    public class ccsLampService : BaseRecords
     {
-        [WebMethod]
-        public string BaseDownFilterMaxId(string tLoginId, string tTableName, string tTempTableName, string[] tFilterArray)
-        {
-            return Store.MaxId(tTableName, tFilterArray);
-        }
-
         [WebMethod]
         public byte[] DownLoadFilter(string tLoginId, string tTableName, string tTempTableName, string[] tFilterArray)
         {
@@ -48,24 +42,6 @@ namespace StandIn
         public void LnoEditRecno(string tLoginId, string tTableName, byte[] tObject, byte[] tTableBiao)
         {
             Store.WriteBill(tTableName, Store.Rows(tObject), Store.Rows(tTableBiao));
-        }
-
-        [WebMethod]
-        public int BaseAddRecno(string tLoginId, string tTableName, byte[] tObject)
-        {
-            return Store.Write(tTableName, Store.Rows(tObject));
-        }
-
-        [WebMethod]
-        public void BaseEditRecno(string tLoginId, string tTableName, byte[] tObject)
-        {
-            Store.Write(tTableName, Store.Rows(tObject));
-        }
-
-        [WebMethod]
-        public void BaseDeleteRecno(string tLoginId, string tTableName, int tRecId)
-        {
-            Store.Delete(tTableName, new[] { "recId=" + tRecId });
         }
 
         /// <summary>Replaces the matching rows with the items.</summary>

@@ -5,14 +5,8 @@ using System.Web.Services;
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsOrderService : WebService
+    public class ccsOrderService : Bills
     {
-        [WebMethod]
-        public string LnoDownFilterMaxId(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.MaxId(tFrmName, tFilterArray);
-        }
-
         [WebMethod]
         public byte[] DownLoadFilter(string tLoginId, string tFrmName, string[] tFilterArray)
         {
@@ -23,24 +17,6 @@ namespace StandIn
         public DataSet DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition)
         {
             return Store.Set(tFrmName, tFrmName, Store.Filter(tSeekCondition));
-        }
-
-        [WebMethod]
-        public int AddRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
-        {
-            return Store.WriteBill(tFrmName, Store.Rows(tObject), Store.Rows(tTableBiao));
-        }
-
-        [WebMethod]
-        public void EditRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
-        {
-            Store.WriteBill(tFrmName, Store.Rows(tObject), Store.Rows(tTableBiao));
-        }
-
-        [WebMethod]
-        public void DeleteRecno(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            Store.Delete(tFrmName, tFilterArray);
         }
 
         /// <summary>Sets column status of the matching rows; returns how many changed.</summary>

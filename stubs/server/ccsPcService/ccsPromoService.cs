@@ -1,24 +1,11 @@
 // Stand-in for the ccsPcService back end: promotions; object 1 is the header, objects 2 and 3 its two detail sets.
-using System.Data;
 using System.Web.Services;
 
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsPromoService : WebService
+    public class ccsPromoService : LargeDownloads
     {
-        [WebMethod]
-        public DataSet DownLoadFilter(string tLoginId, string tFrmName, byte[] tSeekCondition, ref string filename)
-        {
-            return Store.Large(Store.Set(tFrmName, tFrmName, Store.Filter(tSeekCondition)), ref filename);
-        }
-
-        [WebMethod]
-        public DataSet DownLoladArry(string tLoginId, string tFrmName, string[] tFilter, ref string filename)
-        {
-            return Store.Large(Store.Set(tFrmName, tFrmName, tFilter), ref filename);
-        }
-
         [WebMethod]
         public string AddRecno(string tLoginId, string tFrmName, byte[] tObject1, byte[] tObject2, byte[] tObject3)
         {
@@ -29,12 +16,6 @@ namespace StandIn
         public void ModifyRecno(string tLoginId, string tFrmName, byte[] tObject1, byte[] tObject2, byte[] tObject3)
         {
             Store.WriteBill(tFrmName, Store.Rows(tObject1), Store.Rows(tObject2), Store.Rows(tObject3));
-        }
-
-        [WebMethod]
-        public void DeleteRecno(string tLoginId, string tFrmName, string[] tFilter)
-        {
-            Store.Delete(tFrmName, tFilter);
         }
     }
 }

@@ -1,41 +1,7 @@
-// Stand-in for the ccsPcService back end: reports, by the store's rules.
-using System.Data;
-using System.Web.Services;
-
+// Stand-in for the ccsPcService back end: reports, by the same rules as bidding.
 namespace StandIn
 {
-    [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsReportService : WebService
+    public class ccsReportService : ccsMarkService
     {
-        [WebMethod]
-        public byte[] DownLoadFilter(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.Zipped(Store.Set(tFrmName, tFrmName, tFilterArray));
-        }
-
-        [WebMethod]
-        public DataSet DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition)
-        {
-            return Store.Set(tFrmName, tFrmName, Store.Filter(tSeekCondition));
-        }
-
-        [WebMethod]
-        public int AddRecno(string tLoginId, string tFrmName, byte[] tObject)
-        {
-            return Store.Write(tFrmName, Store.Rows(tObject));
-        }
-
-        [WebMethod]
-        public bool EditRecno(string tLoginId, string tFrmName, byte[] tObject)
-        {
-            Store.Write(tFrmName, Store.Rows(tObject));
-            return true;
-        }
-
-        [WebMethod]
-        public bool DeleteRecno(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.Delete(tFrmName, tFilterArray) > 0;
-        }
     }
 }

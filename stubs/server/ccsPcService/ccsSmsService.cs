@@ -6,14 +6,8 @@ using ConvertDataTableAndList;
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsSmsService : WebService
+    public class ccsSmsService : BaseRecords
     {
-        [WebMethod]
-        public string BaseDownFilterMaxId(string tLoginId, string tTableName, string tTempTableName, string[] tFilterArray)
-        {
-            return Store.MaxId(tTableName, tFilterArray);
-        }
-
         [WebMethod]
         public byte[] DownLoadFilter(string tLoginId, string tTableName, string tTempTableName, string[] tFilterArray)
         {
@@ -53,24 +47,6 @@ namespace StandIn
                 case "FRMPRODUCTYEAR": return Store.Typed<SmsManager.DownProductyear>(dt);
             }
             return Store.Items(dt);
-        }
-
-        [WebMethod]
-        public int BaseAddRecno(string tLoginId, string tTableName, byte[] tObject)
-        {
-            return Store.Write(tTableName, Store.Rows(tObject));
-        }
-
-        [WebMethod]
-        public void BaseEditRecno(string tLoginId, string tTableName, byte[] tObject)
-        {
-            Store.Write(tTableName, Store.Rows(tObject));
-        }
-
-        [WebMethod]
-        public void BaseDeleteRecno(string tLoginId, string tTableName, int tRecId)
-        {
-            Store.Delete(tTableName, new[] { "recId=" + tRecId });
         }
 
         [WebMethod]

@@ -4,14 +4,8 @@ using System.Web.Services;
 namespace StandIn
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    public class ccsStorageService : WebService
+    public class ccsStorageService : Bills
     {
-        [WebMethod]
-        public string LnoDownFilterMaxId(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            return Store.MaxId(tFrmName, tFilterArray);
-        }
-
         [WebMethod]
         public byte[] DownLoadFilter(string tLoginId, string tFrmName, string[] tFilterArray)
         {
@@ -22,24 +16,6 @@ namespace StandIn
         public byte[] DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition)
         {
             return Store.Zipped(Store.Set(tFrmName, tFrmName, Store.Filter(tSeekCondition)));
-        }
-
-        [WebMethod]
-        public int AddRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
-        {
-            return Store.WriteBill(tFrmName, Store.Rows(tObject), Store.Rows(tTableBiao));
-        }
-
-        [WebMethod]
-        public void EditRecno(string tLoginId, string tFrmName, byte[] tObject, byte[] tTableBiao)
-        {
-            Store.WriteBill(tFrmName, Store.Rows(tObject), Store.Rows(tTableBiao));
-        }
-
-        [WebMethod]
-        public void DeleteRecno(string tLoginId, string tFrmName, string[] tFilterArray)
-        {
-            Store.Delete(tFrmName, tFilterArray);
         }
     }
 }
