@@ -85,7 +85,7 @@ namespace AccessWeb.Tests
             ds = new DataSet();
             Assert.True(web.DownLoadUserRightsForEdit("rightsUser", "1", "1", ref ds), web.ErrMsg);
             DataTable rights = ds.Tables["tmpTable"];
-            Assert.Equal(0, rights.Select("ifSelect = 1").Length);
+            Assert.Empty(rights.Select("ifSelect = 1"));
             rights.Rows[0]["ifSelect"] = 1;
             rights.Rows[1]["ifSelect"] = 1;
             Assert.True(web.SaveUserRightsForEdit(rights), web.ErrMsg);
