@@ -97,7 +97,7 @@ namespace StandIn
                 .ToDictionary(r => r["name"].ToString(), r => r["type"].ToString(), StringComparer.OrdinalIgnoreCase);
         }
 
-        public static bool Exists(string tTable)
+        static bool Exists(string tTable)
         {
             return Columns(tTable).Count > 0;
         }
