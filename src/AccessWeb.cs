@@ -2988,7 +2988,7 @@ namespace AccessWeb
                 {
                     mErrmsg = e.Message;
                 }
-                return true;
+                return false;
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {

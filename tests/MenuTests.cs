@@ -188,6 +188,9 @@ namespace AccessWeb.Tests
             Assert.False(web.ExecSQL("UPDATE SqlMissing SET note = 'x'"));
             Assert.StartsWith("服务器:", web.ErrMsg);
             Assert.Contains("no such table: SqlMissing", web.ErrMsg);
+            ds = new DataSet();
+            Assert.False(web.ExecSQL("SELECT missing FROM SqlNote", "tmpMissing", ref ds));
+            Assert.Contains("no such column: missing", web.ErrMsg);
         }
     }
 }

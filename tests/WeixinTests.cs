@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using AccessWeb.pcWeixinService;
 using Xunit;
 
@@ -83,6 +84,8 @@ namespace AccessWeb.Tests
             Assert.True(web.AllWinning("13700000001", 5, "demo"), web.ErrMsg);
             Assert.True(web.AllWinning("13700000001", 6, "demo"), web.ErrMsg);
             DataTable won = web.WeGetWinning(0, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), 0, "13700000001", "", "").Tables[0];
+            Assert.Equal(2, won.Rows.Count);
+            won = web.WeGetWinning(0, DateTime.Now.AddDays(-1).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), DateTime.Now.AddDays(1).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), 0, "13700000001", "", "").Tables[0];
             Assert.Equal(2, won.Rows.Count);
             Assert.Empty(web.WeGetWinning(0, "2000-01-01", "2000-12-31", 0, "13700000001", "", "").Tables[0].Rows);
         }

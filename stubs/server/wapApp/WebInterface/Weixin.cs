@@ -141,7 +141,7 @@ namespace StandIn
         public DataSet FixedWinning(string tLoginId, int thisWinning, string statime, string endtime, int type, string tMobile, string sUserType, string tSaleId)
         {
             return Answer(Store.Read("Winning", new[] { "mobile=" + tMobile }),
-                          r => string.CompareOrdinal(r["winTime"].ToString(), statime) >= 0 && string.CompareOrdinal(r["winTime"].ToString(), endtime) <= 0);
+                          r => DateTime.Parse(r["winTime"].ToString()) >= DateTime.Parse(statime) && DateTime.Parse(r["winTime"].ToString()) <= DateTime.Parse(endtime));
         }
 
         [WebMethod]
