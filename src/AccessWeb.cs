@@ -138,7 +138,7 @@ namespace AccessWeb
         }
         public AccessWeb()
         {
-            ccsPcBaseService.Url = "http://127.0.0.1:9521/ccsPcService/ccsWeChatService.asmx";
+            ccsPcBaseService.Url = "http://127.0.0.1:9521/ccsPcService/ccsBaseService.asmx";
             ccsPcBaseService.Timeout = 5000000;
         }
 
@@ -1856,6 +1856,10 @@ namespace AccessWeb
                     tRetValue = ccsPcPromoService.AddRecno(mUserLoginId, tFrmName
                                                     , ConvertDataTableAndList.ZipClass.BZipCompress(tObject1)
                                                     , null, null);
+                else if (tObject1 != null && tObject2 == null && tObject3 != null)
+                    tRetValue = ccsPcPromoService.AddRecno(mUserLoginId, tFrmName
+                                                    , ConvertDataTableAndList.ZipClass.BZipCompress(tObject1)
+                                                    , null, ConvertDataTableAndList.ZipClass.BZipCompress(tObject3));
                 return true;
             }
             catch (System.Web.Services.Protocols.SoapException ex)
@@ -1900,6 +1904,8 @@ namespace AccessWeb
                                                   , null);
                 else if (tObject1 != null && tObject2 == null && tObject3 == null)
                     ccsPcPromoService.ModifyRecno(mUserLoginId, tFrmName, ConvertDataTableAndList.ZipClass.BZipCompress(tObject1), null, null);
+                else if (tObject1 != null && tObject2 == null && tObject3 != null)
+                    ccsPcPromoService.ModifyRecno(mUserLoginId, tFrmName, ConvertDataTableAndList.ZipClass.BZipCompress(tObject1), null, ConvertDataTableAndList.ZipClass.BZipCompress(tObject3));
                 return true;
             }
             catch (System.Web.Services.Protocols.SoapException ex)

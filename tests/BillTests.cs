@@ -59,13 +59,16 @@ namespace AccessWeb.Tests
         }
 
         [Fact]
-        public void ParameterlessClientReadsThroughTheWeChatService()
+        public void ParameterlessClientReadsBaseData()
         {
             int id = 0;
             Assert.True(Backend.LoggedIn().BaseAdd("StockInit", Backend.Table("item,qty", "Bolt,5"), ref id));
             AccessWeb web = new AccessWeb();
             Assert.Equal("Bolt", web.BaseDownLoadFilter20("StockInit", Backend.Seek("qty=5")).Tables["StockInit"].Rows[0]["item"]);
             Assert.Equal((long)id, web.ReadStockInit(null).Tables["StockInit"].Rows[0]["recId"]);
+            string max = "";
+            Assert.True(web.BaseDownFilterMaxId("StockInit", new[] { "item=Bolt" }, ref max), web.ErrMsg);
+            Assert.Equal(id.ToString(), max);
         }
 
         [Fact]

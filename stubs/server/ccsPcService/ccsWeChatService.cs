@@ -1,5 +1,4 @@
-// Stand-in for the ccsPcService back end: WeChat items and prizes with their pictures, orders and payments. It also
-// answers BaseDownLoadFilter20 and ReadStockInit, because AccessWeb() points the base proxy here.
+// Stand-in for the ccsPcService back end: WeChat items and prizes with their pictures, orders and payments.
 using System;
 using System.Data;
 using System.Web.Services;
@@ -10,18 +9,6 @@ namespace StandIn
     [WebService(Namespace = "http://tempuri.org/")]
     public class ccsWeChatService : WebService
     {
-        [WebMethod]
-        public byte[] BaseDownLoadFilter20(string tLoginId, string tFormName, byte[] tCondition)
-        {
-            return Store.Zipped(Store.Set(tFormName, tFormName, Store.Filter(tCondition)));
-        }
-
-        [WebMethod]
-        public byte[] ReadStockInit(string tLoginId, string[] tFilterArray)
-        {
-            return Store.Zipped(Store.Set("StockInit", "StockInit", tFilterArray));
-        }
-
         [WebMethod]
         public DataSet DownLoadFilter20(string tLoginId, string tFrmName, byte[] tSeekCondition, ref string filename)
         {
