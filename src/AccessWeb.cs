@@ -11,7 +11,7 @@ namespace AccessWeb
     public class AccessWeb
     {
         private ZipSerial.Zip _zip = new ZipSerial.Zip();
-        private global::AccessWeb.UserLogin.ccsUserLogin ccsUserLogin = new UserLogin.ccsUserLogin();
+        private UserLogin.ccsUserLogin ccsUserLogin = new UserLogin.ccsUserLogin();
         private pcSysChekService.ccsSysChekService ccsPcSysChekService = new pcSysChekService.ccsSysChekService();
         private pcBaseService.ccsBaseService ccsPcBaseService = new pcBaseService.ccsBaseService();
         private pcOrderService.ccsOrderService ccsPcOrderService = new pcOrderService.ccsOrderService();
@@ -20,20 +20,20 @@ namespace AccessWeb
         private pcSaleService.ccsSaleService ccsPcSaleService = new pcSaleService.ccsSaleService();
         private pcPublicService.ccsPublicService ccsPcPublicService = new pcPublicService.ccsPublicService();
         private pcMarkService.ccsMarkService ccsPcMarkService = new pcMarkService.ccsMarkService();
-        private global::AccessWeb.ChooseBox.ChooseBox ccsChooseBox = new ChooseBox.ChooseBox();
-        private global::AccessWeb.SeekForm.SeekForm ccsSeekForm = new SeekForm.SeekForm();
-        private global::AccessWeb.FunctionMenu.FunctionMenu ccsFunctionMenu = new FunctionMenu.FunctionMenu();
+        private ChooseBox.ChooseBox ccsChooseBox = new ChooseBox.ChooseBox();
+        private SeekForm.SeekForm ccsSeekForm = new SeekForm.SeekForm();
+        private FunctionMenu.FunctionMenu ccsFunctionMenu = new FunctionMenu.FunctionMenu();
         private pcReportService.ccsReportService ccsPcReprotService = new pcReportService.ccsReportService();
         private pcFpService.ccsFpService ccsFpService = new pcFpService.ccsFpService();
         private pcSmsService.ccsSmsService ccsPcSmsService = new pcSmsService.ccsSmsService();
         private pcVoiceService.ccsVoiceService ccsPcVoiceService = new pcVoiceService.ccsVoiceService();
         private pcAssService.ccsAssService ccsPcAssService = new pcAssService.ccsAssService();
         private pcLampService.ccsLampService ccsPcLampService = new pcLampService.ccsLampService();
-        private global::AccessWeb.pcSmkService.ccsSmkService ccsPcSmkService = new pcSmkService.ccsSmkService();
-        private global::AccessWeb.pcPromoService.ccsPromoService ccsPcPromoService = new pcPromoService.ccsPromoService();
+        private pcSmkService.ccsSmkService ccsPcSmkService = new pcSmkService.ccsSmkService();
+        private pcPromoService.ccsPromoService ccsPcPromoService = new pcPromoService.ccsPromoService();
         private SMSwinning.webSMS ccsSMS = new SMSwinning.webSMS();
-        private global::AccessWeb.pcWeChatService.ccsWeChatService ccsWeChat = new pcWeChatService.ccsWeChatService();
-        private global::AccessWeb.pcWeixinService.Weixin ccsPcWeixinService = new pcWeixinService.Weixin();
+        private pcWeChatService.ccsWeChatService ccsWeChat = new pcWeChatService.ccsWeChatService();
+        private pcWeixinService.Weixin ccsPcWeixinService = new pcWeixinService.Weixin();
         private pcDxService.ccsDxService ccsPcDxService = new pcDxService.ccsDxService();
         string mUserLoginId = "";
         string mErrmsg = "";
