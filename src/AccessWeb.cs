@@ -23,7 +23,7 @@ namespace AccessWeb
         private ChooseBox.ChooseBox ccsChooseBox = new ChooseBox.ChooseBox();
         private SeekForm.SeekForm ccsSeekForm = new SeekForm.SeekForm();
         private FunctionMenu.FunctionMenu ccsFunctionMenu = new FunctionMenu.FunctionMenu();
-        private pcReportService.ccsReportService ccsPcReprotService = new pcReportService.ccsReportService();
+        private pcReportService.ccsReportService ccsPcReportService = new pcReportService.ccsReportService();
         private pcFpService.ccsFpService ccsFpService = new pcFpService.ccsFpService();
         private pcSmsService.ccsSmsService ccsPcSmsService = new pcSmsService.ccsSmsService();
         private pcVoiceService.ccsVoiceService ccsPcVoiceService = new pcVoiceService.ccsVoiceService();
@@ -82,8 +82,8 @@ namespace AccessWeb
             ccsFunctionMenu.Url = string.Format("http://{0}:{1}/ccsPcService/FunctionMenu.asmx", tIp, tPort);
             ccsFunctionMenu.Timeout = tTimeOut;
             //报表系统
-            ccsPcReprotService.Url = string.Format("http://{0}:{1}/ccsPcService/ccsReportService.asmx", tIp, tPort);
-            ccsPcReprotService.Timeout = 3600000;
+            ccsPcReportService.Url = string.Format("http://{0}:{1}/ccsPcService/ccsReportService.asmx", tIp, tPort);
+            ccsPcReportService.Timeout = 3600000;
             //文件传输
             ccsFpService.Url = string.Format("http://{0}:{1}/ccsPcService/ccsFpService.asmx", tIp, tPort);
             ccsFpService.Timeout = tTimeOut;
@@ -1489,7 +1489,7 @@ namespace AccessWeb
             try
             {
                 ZipSerial.Zip _zip = new ZipSerial.Zip();
-                tDts = (System.Data.DataSet)_zip.DeCompress(ccsPcReprotService.DownLoadFilter(mUserLoginId, tFrmName, tFilterArray));
+                tDts = (System.Data.DataSet)_zip.DeCompress(ccsPcReportService.DownLoadFilter(mUserLoginId, tFrmName, tFilterArray));
                 return true;
             }
             catch (System.Web.Services.Protocols.SoapException ex)
@@ -1509,7 +1509,7 @@ namespace AccessWeb
             int j = 0;
             try
             {
-                tDts = ccsPcReprotService.DownLoadFilter20(mUserLoginId, tFrmName, _zip.Compress(tSeekCondition));
+                tDts = ccsPcReportService.DownLoadFilter20(mUserLoginId, tFrmName, _zip.Compress(tSeekCondition));
                 return true;
             }
             catch (System.Web.Services.Protocols.SoapException ex)
@@ -1535,7 +1535,7 @@ namespace AccessWeb
                     return false;
                 }
 
-                tRecId = ccsPcReprotService.AddRecno(mUserLoginId, tFrmName
+                tRecId = ccsPcReportService.AddRecno(mUserLoginId, tFrmName
                                   , ConvertDataTableAndList.ZipClass.BZipCompress(tObject));
 
                 return true;
@@ -1557,7 +1557,7 @@ namespace AccessWeb
             try
             {
 
-                return ccsPcReprotService.EditRecno(mUserLoginId, tFrmName
+                return ccsPcReportService.EditRecno(mUserLoginId, tFrmName
                                              , ConvertDataTableAndList.ZipClass.BZipCompress(ConvertDataTableAndList.ConvertTableAndList.OleDataTableToList(tTableBiao))
                                              );
             }
@@ -1578,7 +1578,7 @@ namespace AccessWeb
             try
             {
 
-                return ccsPcReprotService.EditRecno(mUserLoginId, tFrmName
+                return ccsPcReportService.EditRecno(mUserLoginId, tFrmName
                                              , ConvertDataTableAndList.ZipClass.BZipCompress(tObject)
                                              );
             }
@@ -1599,7 +1599,7 @@ namespace AccessWeb
         {
             try
             {
-                return ccsPcReprotService.DeleteRecno(mUserLoginId, tFrmName, tFilterArray);
+                return ccsPcReportService.DeleteRecno(mUserLoginId, tFrmName, tFilterArray);
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {
