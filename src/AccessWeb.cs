@@ -2053,7 +2053,7 @@ namespace AccessWeb
                 switch (tTableName.ToUpper().Trim())
                 {
                     case "FRMLSET":
-                        dtbl = ConvertDataTableAndList.ConvertTableAndList.ConvertListToDataTable((System.Collections.IList)ConvertDataTableAndList.ZipClass.BZipDeCompress<List<ConvertDataTableAndList.SysSetManager.DownLset>>(ccsPcSysSetService.DownLoadFull(mUserLoginId, tTableName, tTempTableName)), tTempTableName);
+                        dtbl = ConvertDataTableAndList.ConvertTableAndList.ConvertListToDataTable(ConvertDataTableAndList.ZipClass.BZipDeCompress<List<ConvertDataTableAndList.SysSetManager.DownLset>>(ccsPcSysSetService.DownLoadFull(mUserLoginId, tTableName, tTempTableName)), tTempTableName);
                         for (int i = 0; i <= dtbl.Rows.Count - 1; i++)
                         {
                             if (string.IsNullOrEmpty(dtbl.Rows[i]["reptitle"].ToString().Trim()))
